@@ -26,7 +26,8 @@ namespace Apps.EntryLevel
     using Core.Services;
     using Core.Utils.Modularity;
     using Microsoft.Practices.Prism.Modularity;
-    using Microsoft.Practices.Unity;
+    using Unity;
+    using Unity.Lifetime;
     using Properties;
     using System;
     using System.Collections.Generic;

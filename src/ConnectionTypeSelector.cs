@@ -7,7 +7,7 @@ namespace Apps.EntryLevel
     using Core.Properties;
     using Core.Services;
     using Core.UserControls.Dialogs;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using System;
     using System.Runtime.CompilerServices;
     using System.Windows;
