@@ -34,7 +34,6 @@ namespace Apps.EntryLevel
     using System.IO;
     using System.IO.Abstractions;
     using System.Reflection;
-    using System.Runtime.CompilerServices;
     using System.Windows;
 
     #endregion Using Directives
@@ -49,7 +48,6 @@ namespace Apps.EntryLevel
         /// <summary>
         /// Initializes a new instance of the <see cref="Bootstrapper"/> class.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Bootstrapper()
         {
         }
@@ -63,7 +61,6 @@ namespace Apps.EntryLevel
         /// </summary>
         protected override string AdobeReaderInstallPath
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return (Settings.Default.AdobeReaderInstallPath); }
         }
 
@@ -72,7 +69,6 @@ namespace Apps.EntryLevel
         /// </summary>
         protected override string AppTitle
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return (Resources.Settings.ApplicationName); }
         }
 
@@ -81,7 +77,6 @@ namespace Apps.EntryLevel
         /// </summary>
         protected override ApplicationDeployType DeployType
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return ApplicationDeployType.Restricted; }
         }
 
@@ -90,7 +85,6 @@ namespace Apps.EntryLevel
         /// </summary>
         protected override ApplicationDeployTypeDisplayFormat DisplayFormat
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return ApplicationDeployTypeDisplayFormat.NotVisible; }
         }
 
@@ -99,7 +93,6 @@ namespace Apps.EntryLevel
         /// </summary>
         protected override string RCVersion
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return String.Empty; }
         }
 
@@ -108,7 +101,6 @@ namespace Apps.EntryLevel
         /// </summary>
         protected override int PollingInterval
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return (Settings.Default.PollingIntervall); }
         }
 
@@ -119,7 +111,6 @@ namespace Apps.EntryLevel
         /// <summary>
         /// Configures the container.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void ConfigureContainer()
         {
             // Set before the base configuration runs so anything it registers or resolves already
@@ -141,7 +132,6 @@ namespace Apps.EntryLevel
         /// <returns>
         /// The and instance of the <see cref="IModuleCatalog" /> interface.
         /// </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override IModuleCatalog CreateModuleCatalog()
         {
             ModuleCatalog toReturn = new ModuleCatalog();

@@ -9,7 +9,6 @@ namespace Apps.EntryLevel
     using Core.UserControls.Dialogs;
     using Unity;
     using System;
-    using System.Runtime.CompilerServices;
     using System.Windows;
 
     #endregion Using Directives
@@ -36,7 +35,6 @@ namespace Apps.EntryLevel
         /// <param name="container">
         /// The container.
         /// </param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionTypeSelector(IUnityContainer container, ICoreSettings coreSettings)
         {
             this.container = container;
@@ -51,7 +49,6 @@ namespace Apps.EntryLevel
         /// </summary>
         public DriveUserVersion Version
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return DriveUserVersion.Content;
@@ -67,7 +64,6 @@ namespace Apps.EntryLevel
         /// <returns>
         /// A <see cref="ConnectionEnum"/> with the selected connection.
         /// </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionEnum SelectConnection(Window parent)
         {
             // Startup arguments from the automation builder are switched off before any dialog is
@@ -100,7 +96,6 @@ namespace Apps.EntryLevel
 
         #region Methods
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool CheckFirstTime(Window parent)
         {
             IFirstTimeDialog dialog = null;
@@ -137,7 +132,6 @@ namespace Apps.EntryLevel
         /// <returns>
         /// The connection enum result.
         /// </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private ConnectionEnum StartConnectionSelectionDialog(Window parent)
         {
             IConnectionSelectionDialog dialog =
@@ -166,7 +160,6 @@ namespace Apps.EntryLevel
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowAdvertisingDialog()
         {
             IAdvertisingDialog dialog =
