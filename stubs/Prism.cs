@@ -97,10 +97,7 @@ namespace Microsoft.Practices.Prism.UnityExtensions
             this.Container = new UnityContainer();
             this.ConfigureContainer();
             this.Shell = this.CreateShell();
-            if (this.Shell != null)
-            {
-                this.InitializeShell();
-            }
+            this.InitializeShell();
 
             foreach (Type moduleType in catalog.InitializationOrder())
             {
